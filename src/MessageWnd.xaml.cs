@@ -129,6 +129,7 @@ namespace CYRAREX
                     break;
             }
             this.Cursor = Cursors.Arrow;
+            bLBDwn = false;
 
         }
 
@@ -148,7 +149,8 @@ namespace CYRAREX
             Label lab = sender as Label;
             if (lab == null) return;
 
-            // A release closes the box only after a press has been seen on a button label.
+            // A release closes the box only after a press on this button label that has not
+            // left it.
             if(bLBDwn ==true)
             {
                 switch(lab.Name)

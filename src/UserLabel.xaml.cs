@@ -90,6 +90,12 @@ namespace CYRAREX
             this.bLBDown = true;
         }
 
+        private void lab2_cmd_MouseLeave(object sender, MouseEventArgs e)
+        {
+            // A press that leaves the label before its release is no click.
+            this.bLBDown = false;
+        }
+
 	    public bool SetOldColor()
 	    {
             BrushConverter bc = new BrushConverter();
@@ -104,8 +110,8 @@ namespace CYRAREX
 
         private void lab2_cmd_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // Acts only if the press also began on this label, so a drag from elsewhere is
-            // ignored.
+            // Acts only if the press began on this label and the pointer has not left it since,
+            // so a drag from elsewhere is ignored.
             if (this.bLBDown)
             {
                 this.bLBDown = false;
