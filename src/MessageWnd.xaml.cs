@@ -81,9 +81,7 @@ namespace CYRAREX
 
         public BitmapImage LoadImg(Uri uri)
         {
-            BitmapImage src = new BitmapImage(uri);
-            
-            return src;
+            return new BitmapImage(uri);
         }
 
 

@@ -99,12 +99,11 @@ namespace CYRAREX
 	    public bool SetOldColor()
 	    {
             BrushConverter bc = new BrushConverter();
-            BrushConverter bc2 = new BrushConverter();
             string str = "#" + App.iColor[App.skin_color].ToString("x");
             // Restores the normal look: opaque black background and skin-coloured text, the
             // reverse of the click highlight.
             lab2_cmd.Background = (Brush)bc.ConvertFrom("#ff000000");
-            lab2_cmd.Foreground = (Brush)bc2.ConvertFrom(str);
+            lab2_cmd.Foreground = (Brush)bc.ConvertFrom(str);
                 return true;
 	    }
 
@@ -117,13 +116,11 @@ namespace CYRAREX
                 this.bLBDown = false;
                 // Needs SetData to have set Content first, since ToString on a null Content
                 // throws.
-                string str = string.Format("{0}", this.lab2_cmd.Content.ToString());
-                string str2 = "#" + App.iColor[App.skin_color].ToString("x");
-                this.select_str=str;
-                    BrushConverter bc = new BrushConverter();
-                    BrushConverter bc2 = new BrushConverter();
-                    lab2_cmd.Background = (Brush)bc.ConvertFrom(str2);
-                    lab2_cmd.Foreground = (Brush)bc2.ConvertFrom("#ff000000");
+                this.select_str = this.lab2_cmd.Content.ToString();
+                string str = "#" + App.iColor[App.skin_color].ToString("x");
+                BrushConverter bc = new BrushConverter();
+                lab2_cmd.Background = (Brush)bc.ConvertFrom(str);
+                lab2_cmd.Foreground = (Brush)bc.ConvertFrom("#ff000000");
 		        // Each completed click flips the state; assigning Selected does not notify
 		        // listeners.
 		        if (bChecked)
