@@ -97,13 +97,13 @@ namespace CYRAREX
             {
                 case "lab_OK":
 
-                    lab_OK.Foreground = new SolidColorBrush(Color.FromArgb(255, 255, 255, 255));
+                    lab_OK.Foreground = new SolidColorBrush(Colors.White);
                     lab_OK.Background = brush1;
 
                     break;
                 case "lab_Cancel":
 
-                    lab_Cancel.Foreground = new SolidColorBrush(Color.FromArgb(255, 255, 255, 255));
+                    lab_Cancel.Foreground = new SolidColorBrush(Colors.White);
                     lab_Cancel.Background = brush1;
                     
                     break;
