@@ -11,6 +11,6 @@ namespace CYRAREX
         /// </summary>
         public static uint[] iColor = { 0xFF00A5FF, 0xFFFF6400 ,0xFF7DFF00 ,0xFFFF0000};
         public static string CurLangId ="";
-        public static int backgroung = 0;
+        public static int background = 0;
     }
 }

@@ -14,9 +14,9 @@ namespace CYRAREX
     public partial class MessageWnd : Window
     {
         int iSelectColor;
-        bool bLBDwn;
+        bool bLBDown;
         BtnType btnType;
-        Brush brush1;
+        Brush skinBrush;
         bool result;
 
         public MessageWnd()
@@ -72,10 +72,10 @@ namespace CYRAREX
             BrushConverter converter = new BrushConverter();
             // Both hover handlers restore this brush, so it must be set here before the pointer
             // reaches a button.
-            brush1 = (Brush)converter.ConvertFrom(colorstr);
-            lab_Msg.Foreground = brush1;
-            lab_OK.Foreground = brush1;
-            lab_Cancel.Foreground = brush1;
+            skinBrush = (Brush)converter.ConvertFrom(colorstr);
+            lab_Msg.Foreground = skinBrush;
+            lab_OK.Foreground = skinBrush;
+            lab_Cancel.Foreground = skinBrush;
         }
         
 
@@ -98,13 +98,13 @@ namespace CYRAREX
                 case "lab_OK":
 
                     lab_OK.Foreground = new SolidColorBrush(Colors.White);
-                    lab_OK.Background = brush1;
+                    lab_OK.Background = skinBrush;
 
                     break;
                 case "lab_Cancel":
 
                     lab_Cancel.Foreground = new SolidColorBrush(Colors.White);
-                    lab_Cancel.Background = brush1;
+                    lab_Cancel.Background = skinBrush;
                     
                     break;
             }
@@ -119,15 +119,15 @@ namespace CYRAREX
             {
                 case "lab_OK":
                     lab_OK.Background = new SolidColorBrush(Color.FromArgb(0, 0, 0, 0));
-                    lab_OK.Foreground = brush1;
+                    lab_OK.Foreground = skinBrush;
                     break;
                 case "lab_Cancel":
                     lab_Cancel.Background = new SolidColorBrush(Color.FromArgb(0, 0, 0, 0));
-                    lab_Cancel.Foreground = brush1;
+                    lab_Cancel.Foreground = skinBrush;
                     break;
             }
             this.Cursor = Cursors.Arrow;
-            bLBDwn = false;
+            bLBDown = false;
 
         }
 
@@ -136,7 +136,7 @@ namespace CYRAREX
             Label lab = sender as Label;
             if (lab == null) return;
             
-            bLBDwn = true;
+            bLBDown = true;
             // Marking the press handled stops it from bubbling to Window_MouseLeftButtonDown,
             // where DragMove would take over the click.
             e.Handled=true;
@@ -149,7 +149,7 @@ namespace CYRAREX
 
             // A release closes the box only after a press on this button label that has not
             // left it.
-            if(bLBDwn ==true)
+            if(bLBDown ==true)
             {
                 switch(lab.Name)
                 {

@@ -36,10 +36,10 @@ namespace CYRAREX
 
             // BrushConverter accepts lowercase hex, so this gives the same color as the message
             // box's uppercase string.
-            string btncolor = "#" + App.iColor[App.skin_color].ToString("x");
+            string colorstr = "#" + App.iColor[App.skin_color].ToString("x");
 
             lab_cmd.Content = Cmd;
-            lab_cmd.Foreground = (Brush)converter.ConvertFrom(btncolor);
+            lab_cmd.Foreground = (Brush)converter.ConvertFrom(colorstr);
         }
 
     }
